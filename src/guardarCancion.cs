@@ -1,0 +1,63 @@
+using UnityEngine;
+
+public class guardarCancion : MonoBehaviour
+{
+    int Largo, Ancho;
+    public string nombreCancion = string.Empty;
+    bool MostrarUI;
+
+    void Start()
+    {
+        // Ancho holds the height and Largo the width, read once at scene start.
+        Ancho = Screen.height;
+        Largo = Screen.width;
+        MostrarUI = false;
+    }
+
+    void OnMouseDown()
+    {
+        string[] listaCanciones = cargarGuardar.ObtenerListaCanciones();
+
+        GameObject LineaReproducir = GameObject.Find("Linea");
+        linea sc = (linea)LineaReproducir.GetComponent(typeof(linea));
+
+        // Playback stops on every press, even when the dialog stays closed.
+        sc.reproducir = false;
+
+        // The dialog opens only when fewer than 24 songs are saved.
+        if (listaCanciones == null)
+        {
+            MostrarUI = true;
+        }
+        else if (listaCanciones.Length < 24)
+        {
+            MostrarUI = true;
+        }
+    }
+
+    void OnGUI()
+    {
+         if (MostrarUI)
+         {
+            GUI.Box(new Rect(0, 0, Largo, Ancho), string.Empty);
+            GUI.Label(new Rect(Largo / 2.1f, Ancho / 3, Largo, Ancho), "Save");
+
+            nombreCancion = GUI.TextField(new Rect(Largo / 2.45f, Ancho / 2.5f, 180, 20), nombreCancion, 20);
+
+            // Blank names are refused; an existing name has its notes overwritten.
+            if (GUI.Button(new Rect(Largo / 2.7f, Ancho / 2, 80, 20), "Guardar") && nombreCancion.Trim() != string.Empty)
+            {
+                string[] Notas = leerPonerNotas.LeerNotas();
+
+                cargarGuardar.GuardarCancion(nombreCancion, Notas);
+
+                MostrarUI = false;
+            }
+
+            if (GUI.Button(new Rect(Largo / 1.85f, Ancho / 2, 80, 20), "Cancelar"))
+            {
+                MostrarUI = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class stop : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+
+    void OnMouseDown()
+    {
+        GameObject linea = GameObject.Find("Linea");
+        linea sr = (linea)linea.GetComponent(typeof(linea));
+
+        // Stopping also rewinds the playhead to the left marker.
+        sr.reproducir = false;
+    }
+}
