@@ -130,10 +130,10 @@ public class cargarGuardar : MonoBehaviour
 
             PlayerPrefs.DeleteKey("cancion" + NombreCancion);
         }
-        else if (listaCanciones.Length == 1)
+        else if (listaCanciones.Length == 1 && listaCanciones[0] == NombreCancion)
         {
-            // A single-entry list is emptied whatever name is passed, and that entry's notes are
-            // deleted.
+            // A single-entry list is emptied only when the name is its entry, and that entry's
+            // notes are deleted.
             PlayerPrefs.SetString("Canciones", string.Empty);
 
             PlayerPrefs.DeleteKey("cancion" + listaCanciones[0]);

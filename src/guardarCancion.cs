@@ -44,8 +44,9 @@ public class guardarCancion : MonoBehaviour
 
             nombreCancion = GUI.TextField(new Rect(Largo / 2.45f, Ancho / 2.5f, 180, 20), nombreCancion, 20);
 
-            // Blank names are refused; an existing name has its notes overwritten.
-            if (GUI.Button(new Rect(Largo / 2.7f, Ancho / 2, 80, 20), "Guardar") && nombreCancion.Trim() != string.Empty)
+            // Blank names and names holding the list's '|' separator are refused; an existing name
+            // has its notes overwritten.
+            if (GUI.Button(new Rect(Largo / 2.7f, Ancho / 2, 80, 20), "Guardar") && nombreCancion.Trim() != string.Empty && !nombreCancion.Contains("|"))
             {
                 string[] Notas = leerPonerNotas.LeerNotas();
 

@@ -109,9 +109,18 @@ public class swipeContenedores : MonoBehaviour
         }
 	}
 
+    /// <summary>
+    /// A press here starts afresh, as a drag begun off this collider gets no release here.
+    /// </summary>
     void OnMouseDown()
     {
         posicionX = Input.mousePosition.x;
+
+        swipe = false;
+
+        direccionSwipe = string.Empty;
+
+        detenerSwipe = false;
     }
 
     /// <summary>

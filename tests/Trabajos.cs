@@ -61,6 +61,10 @@ public class Trabajos : Escenario
         Correr("tap Guardar", "type Dos", "press Cancelar", "frames 1");
         Assert.Equal("Uno", PlayerPrefs.GetString("Canciones"));
         Assert.Empty(Engine.Drawn);
+
+        // A name holding the list's separator is refused.
+        Correr("tap Guardar", "type Dos|Tres", "press Guardar");
+        Assert.Equal("Uno", PlayerPrefs.GetString("Canciones"));
     }
 
     [Fact]
@@ -92,7 +96,12 @@ public class Trabajos : Escenario
     public void BorrarCancion()
     {
         Guardar("Uno");
-        Correr("tap Canciones", "tap Borrar1");
+
+        // A slot reading "Empty" deletes nothing.
+        Correr("tap Canciones", "tap Borrar2");
+        Assert.Equal("Uno", Texto("Cancion1"));
+
+        Correr("tap Borrar1");
 
         Assert.Equal("Empty", Texto("Cancion1"));
         Assert.Equal(string.Empty, PlayerPrefs.GetString("Canciones"));
@@ -112,7 +121,8 @@ public class Trabajos : Escenario
     [Fact]
     public void DeslizarPaleta()
     {
-        Correr("drag Swipe 1000 200 10");
+        // A drag begun off the palette leaves no direction behind for the next one.
+        Correr("drag C1R1 200 1000 10", "drag Swipe 1000 200 10");
 
         Assert.True(X("Kick") < 1);
         Assert.Equal(X("Kick") + 20, X("Osc"), 3);
