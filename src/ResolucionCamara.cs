@@ -8,11 +8,11 @@ public class ResolucionCamara : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         // Establecemos el alto y ancho deseados:
-        float deseado_alto = 16.0f;
-        float deseado_ancho = 9.0f;
+        float deseado_ancho = 16.0f;
+        float deseado_alto = 9.0f;
 
         // Establecemos la relacion de aspecto deseada
-        float deseada_aspecto = deseado_alto / deseado_ancho;
+        float deseada_aspecto = deseado_ancho / deseado_alto;
 
         // Tomamos las resoluciones de la pantalla:
         float alto = Screen.height;

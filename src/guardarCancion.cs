@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class guardarCancion : MonoBehaviour
 {
-    int Largo, Ancho;
+    int Ancho, Alto;
     public string nombreCancion = string.Empty;
     bool MostrarUI;
 
     void Start()
     {
-        // Ancho holds the height and Largo the width, read once at scene start.
-        Ancho = Screen.height;
-        Largo = Screen.width;
+        // The screen's size is read once at scene start.
+        Alto = Screen.height;
+        Ancho = Screen.width;
         MostrarUI = false;
     }
 
@@ -39,14 +39,14 @@ public class guardarCancion : MonoBehaviour
     {
          if (MostrarUI)
          {
-            GUI.Box(new Rect(0, 0, Largo, Ancho), string.Empty);
-            GUI.Label(new Rect(Largo / 2.1f, Ancho / 3, Largo, Ancho), "Save");
+            GUI.Box(new Rect(0, 0, Ancho, Alto), string.Empty);
+            GUI.Label(new Rect(Ancho / 2.1f, Alto / 3, Ancho, Alto), "Save");
 
-            nombreCancion = GUI.TextField(new Rect(Largo / 2.45f, Ancho / 2.5f, 180, 20), nombreCancion, 20);
+            nombreCancion = GUI.TextField(new Rect(Ancho / 2.45f, Alto / 2.5f, 180, 20), nombreCancion, 20);
 
             // Blank names and names holding the list's '|' separator are refused; an existing name
             // has its notes overwritten.
-            if (GUI.Button(new Rect(Largo / 2.7f, Ancho / 2, 80, 20), "Guardar") && nombreCancion.Trim() != string.Empty && !nombreCancion.Contains("|"))
+            if (GUI.Button(new Rect(Ancho / 2.7f, Alto / 2, 80, 20), "Guardar") && nombreCancion.Trim() != string.Empty && !nombreCancion.Contains("|"))
             {
                 string[] Notas = leerPonerNotas.LeerNotas();
 
@@ -55,7 +55,7 @@ public class guardarCancion : MonoBehaviour
                 MostrarUI = false;
             }
 
-            if (GUI.Button(new Rect(Largo / 1.85f, Ancho / 2, 80, 20), "Cancelar"))
+            if (GUI.Button(new Rect(Ancho / 1.85f, Alto / 2, 80, 20), "Cancelar"))
             {
                 MostrarUI = false;
             }
