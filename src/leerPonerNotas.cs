@@ -58,10 +58,10 @@ public class leerPonerNotas : MonoBehaviour
                     selecionarSonido sc = (selecionarSonido)g.GetComponent(typeof(selecionarSonido));
                     SpriteRenderer sr = g.gameObject.GetComponent<SpriteRenderer>();
                     
-                    GameObject gj2 = GameObject.Find("C" + cont + "R" + cont2);
-                    ponerAudio sc2_ = (ponerAudio)gj2.GetComponent(typeof(ponerAudio));
+                    GameObject celda = GameObject.Find("C" + cont + "R" + cont2);
+                    ponerAudio scCelda = (ponerAudio)celda.GetComponent(typeof(ponerAudio));
 
-                    sc2_.CargarSonido(sr, sc.sonido);
+                    scCelda.CargarSonido(sr, sc.sonido);
                 }
             }
         }

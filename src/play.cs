@@ -13,9 +13,9 @@ public class play : MonoBehaviour {
     void OnMouseDown()
     {
         GameObject linea = GameObject.Find("Linea");
-        linea sr = (linea)linea.GetComponent(typeof(linea));
+        linea sc = (linea)linea.GetComponent(typeof(linea));
 
         // Rewinds the playhead to the left marker and sets it moving.
-        sr.reproducir = true;
+        sc.reproducir = true;
     }
 }

@@ -13,9 +13,9 @@ public class stop : MonoBehaviour {
     void OnMouseDown()
     {
         GameObject linea = GameObject.Find("Linea");
-        linea sr = (linea)linea.GetComponent(typeof(linea));
+        linea sc = (linea)linea.GetComponent(typeof(linea));
 
         // Stopping also rewinds the playhead to the left marker.
-        sr.reproducir = false;
+        sc.reproducir = false;
     }
 }
