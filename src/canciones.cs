@@ -18,9 +18,6 @@ public class canciones : MonoBehaviour
             {
                 if (listaCanciones[cont - 1] != string.Empty)
                 {
-                    GameObject cancion = GameObject.Find("C" + cont);
-                    cancion sc = (cancion)cancion.GetComponent(typeof(cancion));
-
                     GameObject textoObjeto = GameObject.Find("Cancion" + cont);
                     TextMesh texto = textoObjeto.GetComponent<TextMesh>();
                     texto.text = listaCanciones[cont - 1];

@@ -16,9 +16,7 @@ public class cargarGuardar : MonoBehaviour
             cadenaCanciones = cadenaCanciones.Remove(0, 1);
         }
 
-        string[] canciones = cadenaCanciones != string.Empty ? cadenaCanciones.Split('|') : null;
-
-        return canciones;
+        return cadenaCanciones != string.Empty ? cadenaCanciones.Split('|') : null;
     }
 
     public static void GuardarCancion(string NombreCancion, string[] Notas)

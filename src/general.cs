@@ -19,9 +19,9 @@ public class general : MonoBehaviour
         set
         {
             // Setting null skips this reset, so the caller has to restore the colour.
-            if (value != null && nota != null && nota.name.ToString() != value.name.ToString() && nota.name.ToString() != string.Empty)
+            if (value != null && nota != null && nota.name != value.name && nota.name != string.Empty)
             {
-                GameObject contenedorNota = GameObject.Find(nota.name.ToString());
+                GameObject contenedorNota = GameObject.Find(nota.name);
 
                 if (contenedorNota != null)
                 {
@@ -60,9 +60,7 @@ public class general : MonoBehaviour
             {
                 if (nombreCancion != "Empty")
                 {
-                    string NombreCancion = PlayerPrefs.GetString("Abrir");
-
-                    leerPonerNotas.CargarNotas(NombreCancion);
+                    leerPonerNotas.CargarNotas(PlayerPrefs.GetString("Abrir"));
 
                     PlayerPrefs.SetString("Abrir", string.Empty);
                 }

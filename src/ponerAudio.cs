@@ -33,7 +33,7 @@ public class ponerAudio : MonoBehaviour {
     void OnMouseDown()
     {
         source = GetComponent<AudioSource>();
-        SpriteRenderer spr = (SpriteRenderer)gameObject.GetComponent<SpriteRenderer>();
+        SpriteRenderer spr = gameObject.GetComponent<SpriteRenderer>();
 
         GameObject gj = GameObject.Find("Camera");
         general sc = (general)gj.GetComponent(typeof(general));
@@ -42,7 +42,7 @@ public class ponerAudio : MonoBehaviour {
         {
             // The sprite name kept here is what LeerNotas saves and CargarNotas finds with
             // GameObject.Find.
-            if (spr.sprite.name.ToString() != sc.notaSeleccionada.name.ToString())
+            if (spr.sprite.name != sc.notaSeleccionada.name)
             {
                 spr.sprite = sc.notaSeleccionada;
 
@@ -76,7 +76,7 @@ public class ponerAudio : MonoBehaviour {
     /// </summary>
     public void CargarSonido(SpriteRenderer paramSprite, AudioClip paramAudio)
     {
-        SpriteRenderer spr = (SpriteRenderer)gameObject.GetComponent<SpriteRenderer>();
+        SpriteRenderer spr = gameObject.GetComponent<SpriteRenderer>();
 
         spr.sprite = paramSprite.sprite;
 
